@@ -323,5 +323,42 @@ namespace prueba
                 }
             }
         }
+
+		/// <summary>
+		/// Reads the e-mail from the list's EMail column into the field, so loading records no change.
+		/// </summary>
+		public void MapFrom(object listItem)
+		{
+			SPListItem item = (SPListItem)listItem;
+			this.correoElectronico = (string)item["EMail"];
+		}
+
+		public void MapTo(object listItem)
+		{
+			SPListItem item = (SPListItem)listItem;
+			item["EMail"] = this.correoElectronico;
+		}
+
+		/// <summary>
+		/// Settles a conflict on EMail: KeepChanges keeps a local change and otherwise takes the
+		/// list's value, KeepCurrentValues keeps the local value, OverwriteCurrentValues takes the
+		/// list's value.
+		/// </summary>
+		public void Resolve(RefreshMode mode, object originalListItem, object databaseListItem)
+		{
+			SPListItem originalItem = (SPListItem)originalListItem;
+			SPListItem databaseItem = (SPListItem)databaseListItem;
+			string originalValue = (string)originalItem["EMail"];
+			string databaseValue = (string)databaseItem["EMail"];
+			if (mode == RefreshMode.OverwriteCurrentValues
+				|| (mode == RefreshMode.KeepChanges && this.CorreoElectronico == originalValue))
+			{
+				this.CorreoElectronico = databaseValue;
+			}
+			else
+			{
+				databaseItem["EMail"] = this.CorreoElectronico;
+			}
+		}
 	}
 }

@@ -7,14 +7,8 @@ namespace prueba2
 	/// <summary>
 	/// Typed access to the Proveedores list, found by its title in the site at requestUrl.
 	/// </summary>
-	public class ProveedoresDataContext : DataContext
+	public partial class ProveedoresDataContext : DataContext
 	{
-
-		public ProveedoresDataContext(string requestUrl) : 
-				base(requestUrl)
-		{
-		}
-
 		/// <summary>
 		/// Obtener la lista Proveedores
 		/// </summary>

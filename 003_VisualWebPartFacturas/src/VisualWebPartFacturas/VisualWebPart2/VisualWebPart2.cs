@@ -1,8 +1,6 @@
 namespace VisualWebPartFacturas.VisualWebPart2 
 {
     using Microsoft.SharePoint;
-    using Microsoft.SharePoint.Administration;
-    using Microsoft.SharePoint.WebControls;
     using System.ComponentModel;
     using System.Web;
     using System.Web.UI;
