@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="VisualWebPartFacturas.VisualWebPart2.VisualWebPart2UserControl" %>
