@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1
                 // The context only records the service root here. No request is made until the
                 // query below is enumerated.
                 ServiceReference1.ProveedoresDataContext prvd = new ServiceReference1.ProveedoresDataContext(
-                    new Uri("http://listserver.example/sitios/linq/Proveedores/_vti_bin/listdata.svc")
+                    new Uri(Properties.Settings.Default.ServiceRoot)
                     );
                 // This sends the Windows identity of the logged-on user with every request made
                 // through this context.

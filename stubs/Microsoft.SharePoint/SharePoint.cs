@@ -7,8 +7,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Web;
 using System.Xml.Linq;
+
+// The stand-in's page server and listdata.svc read the lists as SharePoint's own services do.
+[assembly: InternalsVisibleTo("ServidorSharePoint")]
 
 namespace Microsoft.SharePoint
 {

@@ -1,5 +1,6 @@
 // Stand-in for SharePoint's web front end, not SharePoint itself. It serves the web-part pages of
-// each web of the working copy (SHAREPOINT_CONTENT) on localhost, port SHAREPOINT_PORT.
+// each web of the working copy (SHAREPOINT_CONTENT), and its listdata.svc, on localhost, port
+// SHAREPOINT_PORT.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -70,8 +71,17 @@ namespace ServidorSharePoint
             string texto;
             try
             {
-                texto = this.Pagina(peticion.Request.Url);
-                peticion.Response.ContentType = "text/html; charset=utf-8";
+                if (peticion.Request.Url.AbsolutePath.IndexOf("/_vti_bin/listdata.svc/", StringComparison.OrdinalIgnoreCase) >= 0)
+                {
+                    texto = ListData.Feed(peticion.Request.Url);
+                    peticion.Response.ContentType = "application/atom+xml;charset=utf-8";
+                    peticion.Response.AddHeader("DataServiceVersion", "2.0;");
+                }
+                else
+                {
+                    texto = this.Pagina(peticion.Request.Url);
+                    peticion.Response.ContentType = "text/html; charset=utf-8";
+                }
             }
             catch (Exception ex)
             {

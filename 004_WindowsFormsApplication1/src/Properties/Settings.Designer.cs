@@ -12,5 +12,14 @@ namespace WindowsFormsApplication1.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://listserver.example/sitios/linq/Proveedores/_vti_bin/listdata.svc")]
+        public string ServiceRoot {
+            get {
+                return ((string)(this["ServiceRoot"]));
+            }
+        }
     }
 }
