@@ -65,7 +65,7 @@ namespace Microsoft.SharePoint
     {
         private readonly string url;
 
-        public SPSite(string requestUrl)
+        internal SPSite(string requestUrl)
         {
             this.url = new SPWeb(new Uri(requestUrl)).Url;
         }
@@ -85,7 +85,7 @@ namespace Microsoft.SharePoint
         /// <summary>
         /// Whatever its host, a URL leads to the deepest web folder that its path names.
         /// </summary>
-        public SPWeb(Uri requestUrl)
+        internal SPWeb(Uri requestUrl)
         {
             string root = Environment.GetEnvironmentVariable("SHAREPOINT_CONTENT");
             if (string.IsNullOrEmpty(root))
@@ -252,7 +252,7 @@ namespace Microsoft.SharePoint
             get { return (string)this.element.Attribute("Name"); }
         }
 
-        public string Title
+        internal string Title
         {
             get { return (string)this.element.Attribute("DisplayName"); }
         }
@@ -311,11 +311,6 @@ namespace Microsoft.SharePoint
         internal SPListItemCollection(List<SPListItem> items)
         {
             this.items = items;
-        }
-
-        public int Count
-        {
-            get { return this.items.Count; }
         }
 
         public IEnumerator<SPListItem> GetEnumerator()
