@@ -32,12 +32,19 @@ namespace Microsoft.SharePoint.Linq
         }
 
         /// <summary>
-        /// Inserts, then updates what changed since the load, then deletes, and saves each list.
+        /// Inserts, then updates what changed since the load, then deletes, and saves each list that
+        /// changed.
         /// </summary>
         public void SubmitChanges()
         {
             foreach (LoadedList loaded in this.lists.Values)
             {
+                List<KeyValuePair<int, object>> updates = loaded.Entities
+                    .Where(e => ((ITrackOriginalValues)e.Value).OriginalValues.Count > 0 && !loaded.Deletes.Contains(e.Value)).ToList();
+                if (loaded.Inserts.Count + updates.Count + loaded.Deletes.Count == 0)
+                {
+                    continue;
+                }
                 foreach (object entity in loaded.Inserts)
                 {
                     SPListItem item = loaded.List.AddItem();
@@ -46,12 +53,9 @@ namespace Microsoft.SharePoint.Linq
                     SetColumn(entity, "ID", item.ID);
                     loaded.Entities[item.ID] = entity;
                 }
-                foreach (KeyValuePair<int, object> pair in loaded.Entities)
+                foreach (KeyValuePair<int, object> pair in updates)
                 {
-                    if (((ITrackOriginalValues)pair.Value).OriginalValues.Count > 0 && !loaded.Deletes.Contains(pair.Value))
-                    {
-                        this.Write(pair.Value, loaded.List.Items.First(i => i.ID == pair.Key));
-                    }
+                    this.Write(pair.Value, loaded.List.Items.First(i => i.ID == pair.Key));
                 }
                 foreach (object entity in loaded.Deletes)
                 {

@@ -98,8 +98,9 @@ namespace ServidorSharePoint
         /// </summary>
         private string Pagina(Uri url)
         {
-            string rutaWeb = new Uri(new SPWeb(url).Url).AbsolutePath.TrimEnd('/');
-            string carpeta = Path.Combine(Environment.GetEnvironmentVariable("SHAREPOINT_CONTENT"), rutaWeb.TrimStart('/'));
+            SPWeb web = new SPWeb(url);
+            string rutaWeb = new Uri(web.Url).AbsolutePath.TrimEnd('/');
+            string carpeta = web.Folder;
             string pagina = Uri.UnescapeDataString(url.AbsolutePath).Substring(rutaWeb.Length).TrimStart('/');
             Paginas aplicacion;
             if (!this.aplicaciones.TryGetValue(carpeta, out aplicacion))
