@@ -29,10 +29,17 @@ namespace Facturas.Tests
             Assert.Contains("<td>4</td><td>Factura 4</td><td>Materiales Henares</td><td>Alcal&#225; de Henares</td>", html);
         }
 
-        [Fact]
-        public void J4_LaPrimeraCargaInsertaActualizaYBorraClientes()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void J4_LaPrimeraCargaInsertaActualizaYBorraClientes(bool facturaSinCliente)
         {
             string copia = Contenido.Nuevo();
+            string facturas = Path.Combine(copia, "sitios", "linq", "Facturas.xml");
+            if (facturaSinCliente)
+            {
+                File.WriteAllText(facturas, File.ReadAllText(facturas).Replace("Importe=\"850\" Cliente=\"1\"", "Importe=\"850\""));
+            }
             Pedir("/sitios/linq/");
             XElement[] clientes = XDocument.Load(Path.Combine(copia, "sitios", "linq", "Clientes.xml")).Root.Elements("Item").ToArray();
             XElement azulejos = clientes.Single(c => (string)c.Attribute("CIF") == "222222H");

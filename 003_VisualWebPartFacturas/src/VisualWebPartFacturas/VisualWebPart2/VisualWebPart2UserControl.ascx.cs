@@ -87,13 +87,15 @@ namespace VisualWebPartFacturas.VisualWebPart2
 
         protected void CargarFactura()
         {
-            ClientesDataContext dc = new ClientesDataContext(SPContext.Current.Site.Url);
-            FacturasDocumento factura;
-            // ToList loads every invoice before filtering in memory; First throws when none
-            // matches.
-            factura = dc.Facturas.ToList().First(f => f.Cliente.CIF == "11111111H");
+            using (ClientesDataContext dc = new ClientesDataContext(SPContext.Current.Site.Url))
+            {
+                FacturasDocumento factura;
+                // ToList loads every invoice before filtering in memory; First throws when none
+                // matches.
+                factura = dc.Facturas.ToList().First(f => f.Cliente != null && f.Cliente.CIF == "11111111H");
 
-            int Id = factura.Id.Value;
+                int Id = factura.Id.Value;
+            }
         }
     }
 }
