@@ -43,7 +43,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
 
                 // Filtering on Cliente.CIF goes through the Cliente lookup, so LINQ to SharePoint
                 // needs a join between the lists to build it.
-                var OrdenarCliente =
+                var facturasDelCliente =
                       from facturas in query
                       where facturas.Cliente.CIF == "11111111H"
                       select new
@@ -56,7 +56,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
 
                 // Bind inside the using block; the query runs at DataBind and needs the context
                 // still open.
-                GridView1.DataSource = OrdenarCliente;
+                GridView1.DataSource = facturasDelCliente;
                 GridView1.DataBind();
             }
         }
@@ -70,7 +70,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
             {
                 Microsoft.SharePoint.Linq.EntityList<FacturasDocumento> query = context.Facturas;
                 //where con join 
-                var OrdenarFormaPago =
+                var facturasDeMadrid =
                       from facturas in query
                       where facturas.Cliente.Provincia.Título == "Madrid"
                       select new
@@ -85,7 +85,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
                 // runs, so its CAML is still logged.
                 context.Log = Response.Output;
 
-                GridView1.DataSource = OrdenarFormaPago;
+                GridView1.DataSource = facturasDeMadrid;
                 GridView1.DataBind();
             }
 
@@ -100,7 +100,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
                 // GetList by title reads Facturas through the generic Elemento type, so only
                 // common columns like Id and Título are available.
                 Microsoft.SharePoint.Linq.EntityList<Elemento> query = context.GetList<Elemento>("Facturas");
-                var OrdenarCliente =
+                var facturaPorTítulo =
                       from facturas in query
                       where facturas.Título == "Factura 1"
                       select new
@@ -109,7 +109,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
 
                       };
 
-                GridView1.DataSource = OrdenarCliente;
+                GridView1.DataSource = facturaPorTítulo;
                 GridView1.DataBind();
 
             }
@@ -123,14 +123,14 @@ namespace VisualWebPartFacturas.VisualWebPart1
             //Join con Generics
             using (ClientesDataContext context = new ClientesDataContext(SPContext.Current.Site.Url))
             {
-                Microsoft.SharePoint.Linq.EntityList<FacturasDocumento> consulta1 = context.Facturas;
-                Microsoft.SharePoint.Linq.EntityList<ClientesElemento> consulta2 = context.Clientes;
+                Microsoft.SharePoint.Linq.EntityList<FacturasDocumento> listaFacturas = context.Facturas;
+                Microsoft.SharePoint.Linq.EntityList<ClientesElemento> listaClientes = context.Clientes;
 
                 // Joining on the lookup Id links each invoice to its client; an invoice without a
                 // client has no match and is left out.
-                var consulta3 =
-                    from facturas in consulta1
-                    join clientes in consulta2
+                var facturasConCliente =
+                    from facturas in listaFacturas
+                    join clientes in listaClientes
                     on facturas.Cliente.Id equals clientes.Id
                     select new
                     {
@@ -140,7 +140,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
                         facturas.Cliente.Ciudad
                     };
 
-                GridView1.DataSource = consulta3;
+                GridView1.DataSource = facturasConCliente;
                 GridView1.DataBind();
 
             }

@@ -22,7 +22,7 @@ namespace VisualWebPartFacturas.VisualWebPartProveedores
             {
                 // FormaDePago is a flags-style choice, so this matches only items whose sole
                 // selected value is Efectivo.
-                var proveedoresEfectivoActivosOrdenadosPorNombreComercial =
+                var proveedoresEfectivoActivos =
                     from proveedor in proveedoresDataContext.Proveedores
                     where proveedor.Activo == true &&
                     proveedor.FormaDePago.Value == FormaDePago.Efectivo
@@ -30,7 +30,7 @@ namespace VisualWebPartFacturas.VisualWebPartProveedores
 
                 // The query is deferred, so DataBind must run inside the using block; binding
                 // after the context is disposed would fail.
-                GridView1.DataSource = proveedoresEfectivoActivosOrdenadosPorNombreComercial;
+                GridView1.DataSource = proveedoresEfectivoActivos;
                 GridView1.DataBind();
             }
         }
