@@ -28,9 +28,9 @@ namespace ConsoleApplicationFacturasCliente
                                 Ciudad = facturas.Cliente.Ciudad
                             };
 
-                foreach (var Facturas in query)
+                foreach (var factura in query)
                 {
-                    Console.WriteLine("{0} {1} {2}", Facturas.Título, Facturas.NombreCliente, Facturas.Ciudad);
+                    Console.WriteLine("{0} {1} {2}", factura.Título, factura.NombreCliente, factura.Ciudad);
                 }
             });
             
