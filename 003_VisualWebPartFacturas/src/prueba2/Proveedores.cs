@@ -39,4 +39,3 @@ namespace prueba2
 		Cheque = 8,
 	}
 }
-#pragma warning restore 1591
