@@ -100,7 +100,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
                 // GetList by title reads Facturas through the generic Elemento type, so only
                 // common columns like Id and Título are available.
                 Microsoft.SharePoint.Linq.EntityList<Elemento> query = context.GetList<Elemento>("Facturas");
-                var facturaPorTítulo =
+                var facturasPorTítulo =
                       from facturas in query
                       where facturas.Título == "Factura 1"
                       select new
@@ -109,7 +109,7 @@ namespace VisualWebPartFacturas.VisualWebPart1
 
                       };
 
-                GridView1.DataSource = facturaPorTítulo;
+                GridView1.DataSource = facturasPorTítulo;
                 GridView1.DataBind();
 
             }
